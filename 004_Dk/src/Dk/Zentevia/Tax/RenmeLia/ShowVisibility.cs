@@ -1,0 +1,8 @@
+namespace Dk.Zentevia.Tax.RenmeLia
+{
+    public enum ShowVisibility
+    {
+        All = 0,
+        OnlyRenmeLiaData = 1
+    }
+}

@@ -1,0 +1,12 @@
+namespace dk.rallara.renmelia.Model
+{
+    /// <summary>
+    /// Has no state or members beyond the empty constructor.
+    /// </summary>
+    public class EjendomsAvancer
+    {
+        public EjendomsAvancer()
+        {
+        }
+    }
+}

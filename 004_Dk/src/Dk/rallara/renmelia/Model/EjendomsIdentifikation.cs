@@ -1,0 +1,9 @@
+namespace dk.rallara.renmelia.Model
+{
+	class EjendomsIdentifikation
+	{
+		public EjendomsIdentifikation()
+		{
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace dk.rallara.renmelia
+{
+    /// <summary>
+    /// The class holds no state, and its constructor does nothing.
+    /// </summary>
+    public class Windows
+    {
+        public Windows()
+        {
+        }
+    }
+}
