@@ -37,7 +37,7 @@ namespace Cyvevia.Utils.Licence.LicenceManagerLauncher {
 
             {
                 CultureInfo info = new CultureInfo( locale );
-                mcr = new MithrandirCertificateReader( info, DeployEnvironment.Production );
+                mcr = new MithrandirCertificateReader.MithrandirCertificateReader( info, DeployEnvironment.Production );
                 mcr.Init(productNumbers);
             }
         }
@@ -55,12 +55,10 @@ namespace Cyvevia.Utils.Licence.LicenceManagerLauncher {
             resultFileName = args[0].Replace("-getLicenseInformation:", string.Empty);
             Trace.TraceInformation("parseCommandLine: Resulting file name: {0}", resultFileName);
 
-            // The new format reads args[2] and args[3] and never reads args[1], so it needs at
-            // least four arguments.
             if ( args.Length > 2 ) {
                 Trace.TraceInformation("parseCommandLine: New cmd arg format detected.");
-                this.productNumbers = args[2].Replace("-productNumbers:", string.Empty).Split(',');
-                this.moduleNumbers  = args[3].Replace("-moduleNumbers:",  string.Empty).Split(',');
+                this.productNumbers = args[1].Replace("-productNumbers:", string.Empty).Split(',');
+                this.moduleNumbers  = args[2].Replace("-moduleNumbers:",  string.Empty).Split(',');
 
             } else {
                 Trace.TraceInformation("parseCommandLine: Old cmd arg format detected.");
