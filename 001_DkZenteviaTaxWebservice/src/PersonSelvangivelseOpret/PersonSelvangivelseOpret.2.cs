@@ -560,6 +560,8 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         
         private string municipalRealPropertyIdentifierField;
         
+        private PersonSelvangivelseOpret_ITypeEjendomAngivelseEjendomIdentifikationDanskEjendomToFamilieEjendom toFamilieEjendomField;
+        
         private System.ComponentModel.PropertyChangedEventHandler propertyChangedField;
         
         /// <remarks/>
@@ -583,6 +585,18 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
             set {
                 this.municipalRealPropertyIdentifierField = value;
                 this.RaisePropertyChanged("MunicipalRealPropertyIdentifier");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public PersonSelvangivelseOpret_ITypeEjendomAngivelseEjendomIdentifikationDanskEjendomToFamilieEjendom ToFamilieEjendom {
+            get {
+                return this.toFamilieEjendomField;
+            }
+            set {
+                this.toFamilieEjendomField = value;
+                this.RaisePropertyChanged("ToFamilieEjendom");
             }
         }
         

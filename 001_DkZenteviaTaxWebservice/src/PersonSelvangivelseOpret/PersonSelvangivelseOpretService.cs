@@ -68,7 +68,7 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
             return base.Channel.getPersonSelvangivelseOpret(request);
         }
         
-        public Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret.PersonSelvangivelseOpret_OType getPersonSelvangivelseOpret2(Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret.PersonSelvangivelseOpret_IType PersonSelvangivelseOpret_I) {
+        public Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret.PersonSelvangivelseOpret_OType getPersonSelvangivelseOpret(Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret.PersonSelvangivelseOpret_IType PersonSelvangivelseOpret_I) {
             getPersonSelvangivelseOpretRequest inValue = new getPersonSelvangivelseOpretRequest();
             inValue.PersonSelvangivelseOpret_I = PersonSelvangivelseOpret_I;
             getPersonSelvangivelseOpretResponse retVal = ((PersonSelvangivelseOpretServicePortType)(this)).getPersonSelvangivelseOpret(inValue);

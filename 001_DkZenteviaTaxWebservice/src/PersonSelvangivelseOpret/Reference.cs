@@ -42,6 +42,8 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         
         private bool reguleretTabKontrakterKodeFieldSpecified;
         
+        private string personSelvangivelseRevisorindberetningTekstField;
+        
         private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent;
         
         [System.Xml.Serialization.XmlArrayAttribute(Order=0)]
@@ -240,6 +242,17 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
             set {
                 this.reguleretTabKontrakterKodeFieldSpecified = value;
                 this.RaisePropertyChanged("ReguleretTabKontrakterKodeSpecified");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=10, Namespace="urn:oio:skat:selvangivelse:1.0.0")]
+        public string PersonSelvangivelseRevisorindberetningTekst {
+            get {
+                return this.personSelvangivelseRevisorindberetningTekstField;
+            }
+            set {
+                this.personSelvangivelseRevisorindberetningTekstField = value;
+                this.RaisePropertyChanged("PersonSelvangivelseRevisorindberetningTekst");
             }
         }
         

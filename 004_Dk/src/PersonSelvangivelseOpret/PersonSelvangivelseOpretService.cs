@@ -5,44 +5,6 @@ namespace PersonSelvangivelseOpret {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:oio:skat:selvangivelse:ws:1.0.2")]
-    public partial class PersonSelvangivelseOpret_ITypeEjendomsavanceAngivelseSalgEjendomIdentifikationValgUdenlandskEjendom {
-        
-        private string itemField;
-        
-        private ItemChoiceType2 itemElementNameField;
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("MunicipalRealPropertyIdentifier", typeof(string), Namespace="http://rep.oio.dk/bbr.dk/xml/schemas/2005/03/11/", Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("PostalAddressFirstLineText", typeof(string), Namespace="http://rep.oio.dk/ebxml/xml/schemas/dkcc/2005/05/19/", Order=0)]
-        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
-        public string Item {
-            get {
-                return this.itemField;
-            }
-            set {
-                this.itemField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public ItemChoiceType2 ItemElementName {
-            get {
-                return this.itemElementNameField;
-            }
-            set {
-                this.itemElementNameField = value;
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:oio:skat:selvangivelse:ws:1.0.2")]
     public partial class PersonSelvangivelseOpret_ITypeEjendomAngivelse {
         
         private PersonSelvangivelseOpret_ITypeEjendomAngivelseBeloebsfelt[] beloebsfeltListeField;

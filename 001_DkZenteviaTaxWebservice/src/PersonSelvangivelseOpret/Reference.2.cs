@@ -1,4 +1,4 @@
-namespace PersonSelvangivelseOpret {
+namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
 
     [
     System.SerializableAttribute(),
@@ -8,11 +8,41 @@ namespace PersonSelvangivelseOpret {
 
         [System.Xml.Serialization.XmlEnumAttribute("http://rep.oio.dk/cpr.dk/xml/schemas/core/2005/03/18/:PersonCivilRegistra" +
             "tionIdentifier")]
-        PersonCivilRegistrationIdentifier,
+        CPRNummerIdentifikator,
 
         [System.Xml.Serialization.XmlEnumAttribute("http://rep.oio.dk/skat.dk/motor/class/virksomhed/xml/schemas/20080401/:Vi" +
             "rksomhedSENummerIdentifikator")]
-        VirksomhedSENummerIdentifikator,
+        SENummerIdentifikator,
+    }
+
+    [
+    System.SerializableAttribute(),
+    System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oio:skat:selvangivelse:ws:1.0.2", IncludeInSchema=false),
+    System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
+    public enum ItemChoiceType4 {
+
+        [System.Xml.Serialization.XmlEnumAttribute("http://rep.oio.dk/bbr.dk/xml/schemas/2005/03/11/:MunicipalRealPropertyIde" +
+            "ntifier")]
+        MunicipalRealPropertyIdentifier,
+
+        [System.Xml.Serialization.XmlEnumAttribute("http://rep.oio.dk/ebxml/xml/schemas/dkcc/2005/05/19/:PostalAddressFirstLi" +
+            "neText")]
+        PostalAddressFirstLineText,
+    }
+
+    [
+    System.SerializableAttribute(),
+    System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oio:skat:selvangivelse:ws:1.0.2", IncludeInSchema=false),
+    System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
+    public enum ItemChoiceType5 {
+
+        [System.Xml.Serialization.XmlEnumAttribute("http://rep.oio.dk/bbr.dk/xml/schemas/2005/03/11/:MunicipalRealPropertyIde" +
+            "ntifier")]
+        MunicipalRealPropertyIdentifier,
+
+        [System.Xml.Serialization.XmlEnumAttribute("http://rep.oio.dk/ebxml/xml/schemas/dkcc/2005/05/19/:PostalAddressFirstLi" +
+            "neText")]
+        PostalAddressFirstLineText,
     }
 
     [
@@ -21,13 +51,11 @@ namespace PersonSelvangivelseOpret {
     System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
     public enum ItemChoiceType1 {
 
-        [System.Xml.Serialization.XmlEnumAttribute("http://rep.oio.dk/bbr.dk/xml/schemas/2005/03/11/:MunicipalRealPropertyIde" +
-            "ntifier")]
-        MunicipalRealPropertyIdentifier,
+        [System.Xml.Serialization.XmlEnumAttribute("urn:oio:skat:selvangivelse:1.0.0:SaelgerCPRNummerIdentifikator")]
+        SaelgerCPRNummerIdentifikator,
 
-        [System.Xml.Serialization.XmlEnumAttribute("http://rep.oio.dk/ebxml/xml/schemas/dkcc/2005/05/19/:PostalAddressFirstLi" +
-            "neText")]
-        PostalAddressFirstLineText,
+        [System.Xml.Serialization.XmlEnumAttribute("urn:oio:skat:selvangivelse:1.0.0:SaelgerCVRNummerIdentifikator")]
+        SaelgerCVRNummerIdentifikator,
     }
 
     [
@@ -36,13 +64,27 @@ namespace PersonSelvangivelseOpret {
     System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
     public enum ItemChoiceType2 {
 
-        [System.Xml.Serialization.XmlEnumAttribute("http://rep.oio.dk/bbr.dk/xml/schemas/2005/03/11/:MunicipalRealPropertyIde" +
-            "ntifier")]
-        MunicipalRealPropertyIdentifier,
+        [System.Xml.Serialization.XmlEnumAttribute("urn:oio:skat:selvangivelse:1.0.0:SaelgerCPRNummerIdentifikator")]
+        SaelgerCPRNummerIdentifikator,
 
-        [System.Xml.Serialization.XmlEnumAttribute("http://rep.oio.dk/ebxml/xml/schemas/dkcc/2005/05/19/:PostalAddressFirstLi" +
-            "neText")]
-        PostalAddressFirstLineText,
+        [System.Xml.Serialization.XmlEnumAttribute("urn:oio:skat:selvangivelse:1.0.0:SaelgerCVRNummerIdentifikator")]
+        SaelgerCVRNummerIdentifikator,
+    }
+
+    [
+    System.SerializableAttribute(),
+    System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oio:skat:selvangivelse:ws:1.0.2", IncludeInSchema=false),
+    System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
+    public enum ItemChoiceType3 {
+
+        [System.Xml.Serialization.XmlEnumAttribute("urn:oio:skat:selvangivelse:1.0.0:KreditorCPRNummerIdentifikator")]
+        KreditorCPRNummerIdentifikator,
+
+        [System.Xml.Serialization.XmlEnumAttribute("urn:oio:skat:selvangivelse:1.0.0:KreditorCVRNummerIdentifikator")]
+        KreditorCVRNummerIdentifikator,
+
+        [System.Xml.Serialization.XmlEnumAttribute("urn:oio:skat:selvangivelse:1.0.0:KreditorNonCPRPersonStandardAdresseStruktur")]
+        KreditorNonCPRPersonStandardAdresseStruktur,
     }
 
     [System.ServiceModel.ServiceContractAttribute(Namespace="urn:oio:skat:selvangivelse:ws:1.0.2", ConfigurationName="PersonSelvangivelseOpretServicePortType", ProtectionLevel=System.Net.Security.ProtectionLevel.Sign)]
@@ -53,7 +95,7 @@ namespace PersonSelvangivelseOpret {
             "icePortType:getPersonSelvangivelseOpretRequest", ReplyAction="urn:oio:skat:selvangivelse:ws:1.0.2:PersonSelvangivelseOpretServicePortType:g" +
             "etPersonSelvangivelseOpretResponse")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
-        PersonSelvangivelseOpret.getPersonSelvangivelseOpretResponse getPersonSelvangivelseOpret(PersonSelvangivelseOpret.getPersonSelvangivelseOpretRequest request);
+        Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret.getPersonSelvangivelseOpretResponse getPersonSelvangivelseOpret(Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret.getPersonSelvangivelseOpretRequest request);
     }
 
     [
