@@ -1,4 +1,4 @@
-namespace PersonKontrolOplysningHent {
+namespace Dk.Zentevia.Tax.Webservice.PersonKontrolOplysningHent {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
     [System.SerializableAttribute()]
