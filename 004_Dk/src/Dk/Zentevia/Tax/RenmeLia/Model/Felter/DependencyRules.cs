@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using dk.rallara.renmelia.Annotations;
+using Dk.Zentevia.Tax.RenmeLia.Annotations;
 
-namespace dk.rallara.renmelia.Model.Felter
+namespace Dk.Zentevia.Tax.RenmeLia.Model.Felter
 {
     /// <summary>
     /// Locks a set of fields whenever the watched field is not marked for reporting, and unlocks

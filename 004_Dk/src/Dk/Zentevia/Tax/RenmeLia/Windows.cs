@@ -1,4 +1,4 @@
-namespace dk.rallara.renmelia
+namespace Dk.Zentevia.Tax.RenmeLia
 {
     /// <summary>
     /// The class holds no state, and its constructor does nothing.

@@ -1,6 +1,6 @@
 using System;
 
-namespace dk.rallara.renmelia.Annotations
+namespace Dk.Zentevia.Tax.RenmeLia.Annotations
 {
     /// <summary>
     /// Indicates that the value of the marked element can be <c>null</c>

@@ -3,12 +3,12 @@ using System.Linq;
 using System.Text;
 using System.ServiceModel;
 using System.Reflection;
-using dk.rallara.renmelia.SkatPersonWS;
-using dk.rallara.renmelia.Model;
+using Dk.Zentevia.Tax.RenmeLia.SkatPersonWS;
+using Dk.Zentevia.Tax.RenmeLia.Model;
 using System.ServiceModel.Channels;
 using System.Security.Cryptography.X509Certificates;
 
-namespace dk.rallara.renmelia.Client
+namespace Dk.Zentevia.Tax.RenmeLia.Client
 {
     public abstract class SKATClient
     {

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using dk.rallara.renmelia.Annotations;
+using Dk.Zentevia.Tax.RenmeLia.Annotations;
 
-namespace dk.rallara.renmelia.Model.Felter
+namespace Dk.Zentevia.Tax.RenmeLia.Model.Felter
 {
     /// <summary>
     /// Yes/No variant: the listed fields stay locked unless the watched field's Rettet equals

@@ -1,4 +1,4 @@
-namespace dk.rallara.renmelia.Model
+namespace Dk.Zentevia.Tax.RenmeLia.Model
 {
 	class EjendomsIdentifikation
 	{

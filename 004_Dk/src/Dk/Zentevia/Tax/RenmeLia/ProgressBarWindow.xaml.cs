@@ -1,6 +1,6 @@
 using System.Windows;
 
-namespace dk.rallara.renmelia
+namespace Dk.Zentevia.Tax.RenmeLia
 {
     /// <summary>
     /// Interaction logic for ProgressBarWindow.xaml

@@ -1,4 +1,4 @@
-namespace dk.rallara.renmelia.Model.Felter {
+namespace Dk.Zentevia.Tax.RenmeLia.Model.Felter {
     /// <summary>
     /// Rettet is the value the rules in Skema compare against; the other strings are kept alongside
     /// it.

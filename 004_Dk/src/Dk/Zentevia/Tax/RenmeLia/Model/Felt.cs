@@ -1,7 +1,7 @@
-using dk.rallara.renmelia.Annotations;
+using Dk.Zentevia.Tax.RenmeLia.Annotations;
 using System.ComponentModel;
 
-namespace dk.rallara.renmelia.Model {
+namespace Dk.Zentevia.Tax.RenmeLia.Model {
 	/// <summary>
 	/// A form field whose change notifications drive the view. Laast blocks changes to Indberet and
 	/// decides IsOpenForEditing.

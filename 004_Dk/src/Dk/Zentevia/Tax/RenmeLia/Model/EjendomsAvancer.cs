@@ -1,4 +1,4 @@
-namespace dk.rallara.renmelia.Model
+namespace Dk.Zentevia.Tax.RenmeLia.Model
 {
     /// <summary>
     /// Has no state or members beyond the empty constructor.

@@ -1,6 +1,6 @@
 using System;
 
-namespace dk.rallara.renmelia.Model
+namespace Dk.Zentevia.Tax.RenmeLia.Model
 {
     class Converter
     {
