@@ -1599,5 +1599,9 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oio:skat:selvangivelse:1.0.0")]
     public enum ReguleretTabKontrakterKodeType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("1")]
+        Item1,
     }
 }

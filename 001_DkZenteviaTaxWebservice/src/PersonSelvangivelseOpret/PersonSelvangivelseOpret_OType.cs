@@ -15,7 +15,7 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         private PersonSelvangivelseOpret_OTypeAarsopgoerelse[] aarsopgoerelseListeField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://rep.oio.dk/skat.dk/basis/kontekst/xml/schemas/2006/09/01/", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://rep.oio.dk/skat.dk/basis/kontekst/xml/schemas/2006/09/01/")]
         public HovedOplysningerSvarType HovedOplysningerSvar {
             get {
                 return this.hovedOplysningerSvarField;
@@ -27,7 +27,6 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public PersonSelvangivelseOpret_OTypeFejlIdentifikation FejlIdentifikation {
             get {
                 return this.fejlIdentifikationField;
@@ -39,7 +38,6 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlArrayAttribute(Order=2)]
         [System.Xml.Serialization.XmlArrayItemAttribute("Aarsopgoerelse", IsNullable=false)]
         public PersonSelvangivelseOpret_OTypeAarsopgoerelse[] AarsopgoerelseListe {
             get {
@@ -72,7 +70,6 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         private object[] svarStrukturField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlArrayAttribute(Order=0)]
         [System.Xml.Serialization.XmlArrayItemAttribute("AdvisStruktur", typeof(AdvisStrukturType), IsNullable=false)]
         [System.Xml.Serialization.XmlArrayItemAttribute("FejlStruktur", typeof(FejlStrukturType), IsNullable=false)]
         public object[] SvarStruktur {
@@ -108,7 +105,6 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         private string fejlTekstField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string FejlIdentifikator {
             get {
                 return this.fejlIdentifikatorField;
@@ -120,7 +116,6 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string FejlTekst {
             get {
                 return this.fejlTekstField;
@@ -154,7 +149,6 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         private string advisTekstField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string AdvisIdentifikator {
             get {
                 return this.advisIdentifikatorField;
@@ -166,7 +160,6 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string AdvisTekst {
             get {
                 return this.advisTekstField;
@@ -198,7 +191,7 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         private string personCivilRegistrationIdentifierField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://rep.oio.dk/cpr.dk/xml/schemas/core/2005/03/18/", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://rep.oio.dk/cpr.dk/xml/schemas/core/2005/03/18/")]
         public string PersonCivilRegistrationIdentifier {
             get {
                 return this.personCivilRegistrationIdentifierField;
@@ -234,7 +227,6 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         private System.DateTime indberetterautorisationUdloebDatoField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public PersonSelvangivelseOpret_OTypeAarsopgoerelseAarsopgoerelseData AarsopgoerelseData {
             get {
                 return this.aarsopgoerelseDataField;
@@ -246,7 +238,7 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:oio:skat:selvangivelse:1.0.0", DataType="base64Binary", Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:oio:skat:selvangivelse:1.0.0", DataType="base64Binary")]
         public byte[] OpgoerelseFilIndholdData {
             get {
                 return this.opgoerelseFilIndholdDataField;
@@ -258,7 +250,7 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:oio:skat:selvangivelse:1.0.0", DataType="date", Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:oio:skat:selvangivelse:1.0.0", DataType="date")]
         public System.DateTime IndberetterautorisationUdloebDato {
             get {
                 return this.indberetterautorisationUdloebDatoField;
@@ -290,7 +282,6 @@ namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
         private PersonligIndkomstStrukturType personligIndkomstStrukturField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public PersonligIndkomstStrukturType PersonligIndkomstStruktur {
             get {
                 return this.personligIndkomstStrukturField;
