@@ -49,7 +49,7 @@ namespace R75Viewer.DataViewer.ViewObjects.SimpleView
                 // A securities index row disables the whole grid only when the current user works
                 // under licensing without the securities licence. Every row constructed sets the
                 // shared grid's IsEnabled, so the row built last decides it.
-                if( (_constants.AktieIndekser.Contains(dataElement.IndeksKode) || _constants.InvesteringsforeningIndekser.Contains(dataElement.IndeksKode) || _constants.ObligationIndekser.Contains( dataElement.IndeksKode) ) && UserSettings.Users.CurrentUser.UseLicense && !UserSettings.Users.CurrentUser.HasLicenseToVaerdiPapir )
+                if( (_constants.AktieIndekser.Contains(dataElement.IndeksKode) || _constants.InvesteringsforeningIndekser.Contains(dataElement.IndeksKode) || _constants.ObligationIndekser.Contains( dataElement.IndeksKode) ) && Model.UserSettings.Users.CurrentUser.UseLicense && !Model.UserSettings.Users.CurrentUser.HasLicenseToVaerdiPapir )
                 {
                     dataGrid.IsEnabled = false;
                 }
