@@ -22,8 +22,9 @@ namespace R75Viewer.Model
 
         public R75Document(string xml)
         {
+            // A freshly fetched answer starts with the byte order mark that SerializeAsXml leaves in the string.
             XmlSerializer serializer = new XmlSerializer(typeof(PersonKontrolOplysningHent_OType));
-            PersonKontrolOplysningHent_OType svar = (PersonKontrolOplysningHent_OType)serializer.Deserialize(new StringReader(xml));
+            PersonKontrolOplysningHent_OType svar = (PersonKontrolOplysningHent_OType)serializer.Deserialize(new StringReader(xml.TrimStart('\uFEFF')));
 
             Indeks = new List<IndholdElement>();
 
