@@ -3,7 +3,7 @@ namespace Dk.Zentevia.Tax.RenmeLia
     using System.IO;
     using System.Xml.Linq;
 
-    class UserSettings
+    public class UserSettings
     {
         #region Properties
 
