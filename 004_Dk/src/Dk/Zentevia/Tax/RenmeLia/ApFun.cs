@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using Dk.Zentevia.Tax.RenmeLia.Config;
 
 namespace Dk.Zentevia.Tax.RenmeLia
 {

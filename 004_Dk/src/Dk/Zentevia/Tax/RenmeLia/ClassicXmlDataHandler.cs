@@ -1,6 +1,5 @@
 namespace Dk.Zentevia.Tax.RenmeLia
 {
-    using Dk.Zentevia.Tax.RenmeLia.DataModel;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -117,6 +116,30 @@ namespace Dk.Zentevia.Tax.RenmeLia
               || (e.Attribute(Const.XmlAttributId).Value == keyRallara && e.Attributes("person").SingleOrDefault() != null
               && e.Attribute("person").Value == Convert.ToString(person))
               );
+        }
+
+        /// <summary>
+        /// The classic layout has no usage code, no country flag and no foreign sections: every
+        /// property is Danish and shown by its share alone, and there is no foreign income.
+        /// </summary>
+        public override bool GetEjendomToFamiliehusBenyttelseskode2(XElement xmlEjendom, int person)
+        {
+            return false;
+        }
+
+        public override bool GetEjendomDanish(XElement ejendom)
+        {
+            return true;
+        }
+
+        public override IEnumerable<XElement> GetUdenlandskIndkomstFradragVirk()
+        {
+            return Enumerable.Empty<XElement>();
+        }
+
+        public override bool GetUdenlandskAndel(XElement xmlUdenlandsk, int person)
+        {
+            return false;
         }
 
         #endregion

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using Dk.Zentevia.Tax.RenmeLia.Config;
 
 namespace Dk.Zentevia.Tax.RenmeLia
 {

@@ -23,7 +23,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using System.Net;
 using System.Xml.Linq;
-using Dk.Zentevia.Tax.RenmeLia.Webservice;
 using System.Drawing;
 namespace Dk.Zentevia.Tax.RenmeLia
 {
@@ -69,7 +68,7 @@ namespace Dk.Zentevia.Tax.RenmeLia
                 _error = true;
                 string mess = "Programmet kan ikke starte pga. parameterfejl.";
                 Log.Error(mess);
-                MyMessageBox.Show(mess + Environment.NewLine + Resources.strKontaktMI, "E-indberetning til SKAT", MessageBoxButton.OK, MessageBoxImage.Hand);
+                MyMessageBox.Show(mess + Environment.NewLine + Properties.Resources.strKontaktMI, "E-indberetning til SKAT", MessageBoxButton.OK, MessageBoxImage.Hand);
                 Application.Current.Shutdown();
             }
 
@@ -181,7 +180,7 @@ namespace Dk.Zentevia.Tax.RenmeLia
                             Log.Error(mess);
 
                      
-                            MyMessageBox.Show(mess + Environment.NewLine + Resources.strKontaktMI, "E-indberetning til SKAT", MessageBoxButton.OK, MessageBoxImage.Hand);
+                            MyMessageBox.Show(mess + Environment.NewLine + Properties.Resources.strKontaktMI, "E-indberetning til SKAT", MessageBoxButton.OK, MessageBoxImage.Hand);
                      
                             Close();
 
@@ -465,9 +464,9 @@ namespace Dk.Zentevia.Tax.RenmeLia
                     string logDir = "" + Environment.NewLine + Environment.NewLine + "Sti til logfiler: " + Dk.Zentevia.Tax.RenmeLia.Properties.Settings.Default.WebServiceLogDir;
                     MyMessageBox.Show(
                         result1.ErrorMessage
-                        + Resources.strErrorProvIgenKontaktMI
+                        + Properties.Resources.strErrorProvIgenKontaktMI
                         + logDir
-                        , Resources.strResponsFromWS,
+                        , Properties.Resources.strResponsFromWS,
                         MessageBoxButton.OK, MessageBoxImage.Hand);
                 }
                 else 
@@ -634,10 +633,10 @@ namespace Dk.Zentevia.Tax.RenmeLia
                         + result.ErrorMessage 
                         + Environment.NewLine 
                         + Environment.NewLine 
-                        + Resources.strKontaktMI;
+                        + Properties.Resources.strKontaktMI;
 
                     MyMessageBox.Show(message, "Fejl ved hentning af R75 oplysninger", MessageBoxButton.OK, MessageBoxImage.Hand);
-                    Log.Error("BackgroundWorkerOnRunWorkerCompletedHentR75, paramR75ParamObject.ErrorMessage: " + result.ErrorMessage + " " + Resources.strKontaktMI);
+                    Log.Error("BackgroundWorkerOnRunWorkerCompletedHentR75, paramR75ParamObject.ErrorMessage: " + result.ErrorMessage + " " + Properties.Resources.strKontaktMI);
 
                 }
                 else
@@ -953,7 +952,7 @@ namespace Dk.Zentevia.Tax.RenmeLia
 
             if (!(hide) && Properties.Settings.Default.ShowKonteret)
             {
-                GridView.Columns[x].Header = Resources.columnKonteretHeader;
+                GridView.Columns[x].Header = Properties.Resources.columnKonteretHeader;
                 GridView.Columns[x].Width = ApFun.GetColumnKonteretWidth();
             }
             else
@@ -965,7 +964,7 @@ namespace Dk.Zentevia.Tax.RenmeLia
 
             if (!(hide) && Properties.Settings.Default.ShowTidligereSelvangivet )
             {
-                GridView.Columns[x].Header = Resources.columnTidligereSelvangivetHeader;
+                GridView.Columns[x].Header = Properties.Resources.columnTidligereSelvangivetHeader;
                 GridView.Columns[x].Width = ApFun.GetColumnTidligereSelvangivetWidth();
             }
             else
@@ -975,15 +974,15 @@ namespace Dk.Zentevia.Tax.RenmeLia
             }
 
             // Convert.ToInt16 throws if these resource strings are not numeric.
-            int iFelt =  Convert.ToInt16(Resources.columnFelt);
-            int iRubrik = Convert.ToInt16(Resources.columnRubrik);
+            int iFelt =  Convert.ToInt16(Properties.Resources.columnFelt);
+            int iRubrik = Convert.ToInt16(Properties.Resources.columnRubrik);
             if (viewFeltRubrik || !_info.Prod)
             {
-                GridView.Columns[iFelt].Header = Resources.strFelt;
-                GridView.Columns[iFelt].Width = Convert.ToInt16(Resources.columnFeltWidth);
+                GridView.Columns[iFelt].Header = Properties.Resources.strFelt;
+                GridView.Columns[iFelt].Width = Convert.ToInt16(Properties.Resources.columnFeltWidth);
 
-                GridView.Columns[iRubrik].Header = Resources.strRubrik;
-                GridView.Columns[iRubrik].Width = Convert.ToInt16(Resources.columnRubrikWidth);
+                GridView.Columns[iRubrik].Header = Properties.Resources.strRubrik;
+                GridView.Columns[iRubrik].Width = Convert.ToInt16(Properties.Resources.columnRubrikWidth);
 
             }
             else

@@ -30,7 +30,7 @@ namespace Dk.Zentevia.Tax.RenmeLia
             float len = _bodyFont.GetCalculatedBaseFont(false).GetWidthPoint(text, _bodyFont.Size);
             Rectangle pageSize = document.PageSize;
             // Takes 0–255 components, so 100,100,100 is a dark grey.
-            cb.SetRGBColorFill(100, 100, 100);
+            cb.SetRgbColorFill(100, 100, 100);
 
             cb.BeginText();
             cb.SetFontAndSize(_bodyFont.GetCalculatedBaseFont(false), _bodyFont.Size);

@@ -301,7 +301,7 @@ namespace Dk.Zentevia.Tax.RenmeLia
         /// </summary>
         private void ScrollThroughData(RepportType repportType, string overskrift)
         {
-            _pdfdoc.Add(iTextSharp.text.Chunk.NEWLINE);
+            _pdfdoc.Add(iTextSharp.text.Chunk.Newline);
             var sekttable = new iTextSharp.text.pdf.PdfPTable(1);
             sekttable.WidthPercentage = 100;
             sekttable.SetWidths(new float[] { 100 });
@@ -315,7 +315,7 @@ namespace Dk.Zentevia.Tax.RenmeLia
             };
             sekttable.AddCell(sectheader);
             _pdfdoc.Add(sekttable);
-            _pdfdoc.Add(iTextSharp.text.Chunk.NEWLINE);
+            _pdfdoc.Add(iTextSharp.text.Chunk.Newline);
 
             iTextSharp.text.IElement hedderElement;
             // One flag per kind of group, so each kind's heading appears at most once per section.
@@ -437,7 +437,7 @@ namespace Dk.Zentevia.Tax.RenmeLia
                     " (indberetter CVR: " + Info.SeNr + ")", _h1Font));
                 // The timestamp uses the current culture's date and time format.
                 _pdfdoc.Add(new iTextSharp.text.Paragraph(DateTime.Now.ToString(), _h3Font));
-                _pdfdoc.Add(iTextSharp.text.Chunk.NEWLINE);
+                _pdfdoc.Add(iTextSharp.text.Chunk.Newline);
                 _pdfdoc.Add(new iTextSharp.text.Paragraph("Indhold i dette dokument", _h2Font));
                 // These table-of-contents lines must stay in step with the section titles and the
                 // order of the ScrollThroughData calls below.
@@ -448,16 +448,16 @@ namespace Dk.Zentevia.Tax.RenmeLia
 
                 // Each section is followed by a page break, so the next one starts on a new page.
                 ScrollThroughData(RepportType.KanIndberettesTilvalgt, "1. Oplysninger, der indberettes elektronisk");
-                _pdfdoc.Add(iTextSharp.text.Chunk.NEXTPAGE);
+                _pdfdoc.Add(iTextSharp.text.Chunk.Nextpage);
 
                 ScrollThroughData(RepportType.KanIndberettesFravalgt, "2. Supplerende oplysninger, der evt. KAN indberettes");
-                _pdfdoc.Add(iTextSharp.text.Chunk.NEXTPAGE);
+                _pdfdoc.Add(iTextSharp.text.Chunk.Nextpage);
 
                 ScrollThroughData(RepportType.FeltLaast, "3. Oplysninger, der IKKE KAN indberettes elektronisk, fordi de er 'feltlåste'");
-                _pdfdoc.Add(iTextSharp.text.Chunk.NEXTPAGE);
+                _pdfdoc.Add(iTextSharp.text.Chunk.Nextpage);
 
                 ScrollThroughData(RepportType.KanIkkeIndberettes, "4. Oplysninger, der IKKE KAN indberettes elektronisk, fordi de pt. ikke er omfattet af SA Pro-løsningen (Disse må indberettes via TastSelv eller på papirblanket)");
-                _pdfdoc.Add(iTextSharp.text.Chunk.NEXTPAGE);
+                _pdfdoc.Add(iTextSharp.text.Chunk.Nextpage);
             }
             catch (Exception err)
             {

@@ -18,7 +18,7 @@ namespace Dk.Zentevia.Tax.RenmeLia
         {
             string folder = "";
             if (folder == "")
-                folder = Properties.Settings.Default.Logpath;
+                folder = RenmeLia.Properties.Settings.Default.Logpath;
             if (folder == "")
             {
                 folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);

@@ -3,25 +3,19 @@ using System.Linq;
 using System.Text;
 using System.ServiceModel;
 using System.Reflection;
-using Dk.Zentevia.Tax.RenmeLia.SkatPersonWS;
-using Dk.Zentevia.Tax.RenmeLia.Model;
+using Dk.Zentevia.Tax.Common;
 using System.ServiceModel.Channels;
 using System.Security.Cryptography.X509Certificates;
 
 namespace Dk.Zentevia.Tax.RenmeLia.Client
 {
-    public abstract class SKATClient
+    public static class SKATClient
     {
         #region Logging
         static private log4net.ILog Log = log4net.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         #endregion
 
-        protected Uri prodUri;
-        protected Uri testUri;
-
         private static System.Net.Security.RemoteCertificateValidationCallback certificateValidationCallback;
-
-        abstract protected String GetPort();
 
         static SKATClient()
         {
@@ -31,11 +25,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
             };
         }
 
-        public SKATClient(System.Security.Cryptography.X509Certificates.X509Certificate2 certificate, bool prod)
-        {
-        }
-
-        protected CustomBinding CreateCustomBinding()
+        public static CustomBinding CreateCustomBinding()
         {
             // http://stackoverflow.com/questions/7838536/messagesecurityexception-when-calling-a-wcf-service-from-a-client-with-no-local?lq=1
 
@@ -78,14 +68,14 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
             return binding;
         }
 
-        protected EndpointAddress GetEndpointAddress(bool prod)
+        public static EndpointAddress GetEndpointAddress(bool prod, Uri uri)
         {
             if (prod)
             {
                 string spn = "Skatteministeriet - SKAT OIO Gateway";
                 DnsEndpointIdentity deident = new DnsEndpointIdentity(spn);
                 Log.Debug("SKATClient.DnsEndpointIdentity (SKAT public prod certifikat): " + spn);
-                EndpointAddress address = new EndpointAddress(GetUri(prod), deident, new AddressHeaderCollection());
+                EndpointAddress address = new EndpointAddress(uri, deident, new AddressHeaderCollection());
                 Log.Debug("SKATClient.GetEndpointAddress.address: " + address);
                 return address;
             }
@@ -94,27 +84,18 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
                 string spn = "Skatteministeriet - Test OIO Gateway";
                 DnsEndpointIdentity deident = new DnsEndpointIdentity(spn);
                 Log.Debug("SKATClient.DnsEndpointIdentity (SKAT public test certifikat): " + spn);
-                EndpointAddress address = new EndpointAddress(GetUri(prod), deident, new AddressHeaderCollection());
+                EndpointAddress address = new EndpointAddress(uri, deident, new AddressHeaderCollection());
                 Log.Debug("SKATClient.GetEndpointAddress.address: " + address);
                 return address;
             }
         }
 
-        protected Uri GetUri(bool prod)
+        public static X509Certificate2 BuildCertificate2(ITaxSettings settings)
         {
-            string path = String.Format("https://{0}/vericert/services/{1}", GetServer(prod), GetPort());
-            return new Uri(path);
+            return settings.Prod ? GetProdCert() : GetTestCert();
         }
 
-        private String GetServer(bool prod)
-        {
-            if (prod)
-                return "services.extranet.skat.dk";
-            else
-                return "services.extranet.demo.skat.dk";
-        }
-
-        protected X509Certificate2 GetTestCert()
+        private static X509Certificate2 GetTestCert()
         {
             X509Certificate2 clientCertTest = new X509Certificate2();
             System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
@@ -125,7 +106,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
             return clientCertTest;
         }
 
-        protected X509Certificate2 GetProdCert()
+        private static X509Certificate2 GetProdCert()
         {
             X509Certificate2 clientCertProd = new X509Certificate2();
             System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();

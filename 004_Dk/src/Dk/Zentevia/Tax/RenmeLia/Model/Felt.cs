@@ -28,6 +28,12 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model {
 
 		public string Tekst { get; set; }
 
+		public string VisibleFeltNummer { get; set; }
+
+		public bool Show { get; set; }
+
+		public bool InRenmeLiaWebservice { get; set; }
+
 		public bool Indberet {
 			get { return _indberet; }
             set {

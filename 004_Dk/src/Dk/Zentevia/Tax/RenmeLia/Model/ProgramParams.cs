@@ -157,7 +157,8 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model
                 {
                     var xdoc = XDocument.Load(XmlDataFile);
 
-                    XmlDataHandler = new NovaXmlDataHandler();
+                    // A data file with FORM elements is a Nova file, any other a classic one.
+                    XmlDataHandler = xdoc.Descendants(Const.NovaTagForm).Any() ? (XmlDataHandler)new NovaXmlDataHandler() : new ClassicXmlDataHandler();
 
                     this.XmlDataHandler.XdocDatafile = xdoc;
                 }

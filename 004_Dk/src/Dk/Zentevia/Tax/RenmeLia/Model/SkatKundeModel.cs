@@ -1,6 +1,5 @@
 using log4net;
 using System.Reflection;
-using Dk.Zentevia.Tax.Webservice.TaxServiceContract;
 
 namespace Dk.Zentevia.Tax.RenmeLia.Model
 {

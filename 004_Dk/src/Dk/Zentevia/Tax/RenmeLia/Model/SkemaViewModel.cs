@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
-using Dk.Zentevia.Tax.RenmeLia.Model.Forhandlinger;
 using Dk.Zentevia.Tax.RenmeLia.Model.Skemaer;
 using SkemaNavn = Dk.Zentevia.Tax.RenmeLia.Model.Skemaer.SkemaNavn;
 

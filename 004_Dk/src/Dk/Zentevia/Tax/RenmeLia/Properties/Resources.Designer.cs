@@ -175,11 +175,29 @@ namespace Dk.Zentevia.Tax.RenmeLia.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to strErrorServicefradragUnderholdsbidrag.
+        /// </summary>
+        internal static string strErrorServicefradragUnderholdsbidrag {
+            get {
+                return ResourceManager.GetString("strErrorServicefradragUnderholdsbidrag", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to strFelt.
         /// </summary>
         internal static string strFelt {
             get {
                 return ResourceManager.GetString("strFelt", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to strFeltlaastefelter.
+        /// </summary>
+        internal static string strFeltlaastefelter {
+            get {
+                return ResourceManager.GetString("strFeltlaastefelter", resourceCulture);
             }
         }
         
@@ -270,6 +288,15 @@ namespace Dk.Zentevia.Tax.RenmeLia.Properties {
         internal static string strTreeViewServicefradrag {
             get {
                 return ResourceManager.GetString("strTreeViewServicefradrag", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to strTreeViewUdlIndkFra.
+        /// </summary>
+        internal static string strTreeViewUdlIndkFra {
+            get {
+                return ResourceManager.GetString("strTreeViewUdlIndkFra", resourceCulture);
             }
         }
         

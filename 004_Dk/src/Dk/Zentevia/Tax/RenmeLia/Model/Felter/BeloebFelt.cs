@@ -16,5 +16,15 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model.Felter {
             get { return _rettet; }
             set { _rettet = value; }
         }
+
+        public static bool IsRettetYes(BeloebFelt felt)
+        {
+            return felt.Rettet == Const.StrJa;
+        }
+
+        public static bool IsRettetYesOrNo(BeloebFelt felt)
+        {
+            return felt.Rettet == Const.StrJa || felt.Rettet == Const.StrNej;
+        }
     }
 }

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using Dk.Zentevia.Tax.RenmeLia.Model;
 
-namespace Dk.Zentevia.Tax.RenmeLia.PrePop.Common
+namespace Dk.Zentevia.Tax.RenmeLia
 {
     /// <summary>
     /// Base for readers of one prefill XML document. Subclasses supply the format-specific lookups,

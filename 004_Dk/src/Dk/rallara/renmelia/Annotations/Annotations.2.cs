@@ -1,6 +1,6 @@
 using System;
 
-namespace Dk.Zentevia.Tax.RenmeLia.Annotations {
+namespace dk.rallara.renmelia.Annotations {
     /// <summary>
     ///   Indicates that a method does not make any observable state changes.
     ///   The same as <c>System.Diagnostics.Contracts.PureAttribute</c>
