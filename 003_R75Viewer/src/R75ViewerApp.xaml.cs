@@ -37,9 +37,8 @@ namespace R75Viewer
 
         protected override void OnExit(ExitEventArgs e)
         {
-            // This overrides ExitCode and any code set elsewhere, so the process always exits with
-            // zero.
-            e.ApplicationExitCode = 0;
+            // 1 after a completed export, 0 otherwise (set by MainWindow).
+            e.ApplicationExitCode = ExitCode;
 
             base.OnExit(e);
         }

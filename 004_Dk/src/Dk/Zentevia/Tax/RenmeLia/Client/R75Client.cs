@@ -200,6 +200,14 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
             return HentR75ErrorMsg;
         }
 
+        public string HentR75AsXml(int year, string se, string cpr, SkatteyderData skatteyder, DateTime appStarted, string logPath)
+        {
+            string errorMsg = HentR75(year, se, !string.IsNullOrEmpty(se), cpr, skatteyder, appStarted, logPath);
+            if (_response == null)
+                throw new Exception(errorMsg);
+            return SerializeAsXml(_response);
+        }
+
         private RapportOplysningGruppeStrukturType FindSelvangivelser(PersonKontrolOplysningHent_OType response)
         {
             if (response.KontrolOplysningPersonRapport != null)
