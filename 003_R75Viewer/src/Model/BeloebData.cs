@@ -1,29 +1,13 @@
 using System;
 using System.Globalization;
-using System.Xml.Linq;
 
 namespace R75Viewer.Model
 {
-    public class BeloebData : DataElement
+    public class BeloebData : FaktorData
     {
-        private decimal factor = 1m;
-
         public string ValutaKode { get; internal set; }
 
         public decimal Beloeb { get; internal set; }
-
-        public decimal Factor
-        {
-            get { return factor; }
-            set
-            {
-                if (factor != value)
-                {
-                    factor = value;
-                    OnChanged("Factor");
-                }
-            }
-        }
 
         public bool NotMapped
         {
@@ -36,19 +20,6 @@ namespace R75Viewer.Model
         public override string Value
         {
             get { return Math.Round(Factor * Beloeb, 0, MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture); }
-        }
-
-        internal override XElement SaveState()
-        {
-            XElement state = base.SaveState();
-            state.Add(new XAttribute("Factor", Factor));
-            return state;
-        }
-
-        internal override void LoadState(XElement state)
-        {
-            base.LoadState(state);
-            Factor = (decimal)state.Attribute("Factor");
         }
     }
 }
