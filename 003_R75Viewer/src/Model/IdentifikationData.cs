@@ -38,7 +38,7 @@ namespace R75Viewer.Model
 
         public override string Value
         {
-            get { return Identifikator; }
+            get { return !string.IsNullOrEmpty(Identifikator) ? Identifikator : IdentifikationsNavn ?? IdentifikationsBoNavn; }
         }
     }
 }
