@@ -1,4 +1,4 @@
-namespace PersonSelvangivelseOpret {
+namespace Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret {
     using System.Xml.Serialization;
     
     

@@ -1,6 +1,6 @@
 using System;
 
-namespace dk.rallara.renmelia.Annotations {
+namespace Dk.Zentevia.Tax.RenmeLia.Annotations {
     /// <summary>
     ///   Indicates that a method does not make any observable state changes.
     ///   The same as <c>System.Diagnostics.Contracts.PureAttribute</c>
@@ -178,5 +178,10 @@ namespace dk.rallara.renmelia.Annotations {
     /// </summary>
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Parameter, Inherited = true)]
     public sealed class RazorSectionAttribute : Attribute {}
+
+    /// <summary>
+    ///   The base of the attributes that name a path (AspMvcView, AspMvcPartialView).
+    /// </summary>
+    public class PathReferenceAttribute : Attribute { }
     
 }
