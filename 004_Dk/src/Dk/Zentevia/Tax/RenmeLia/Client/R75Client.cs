@@ -141,18 +141,19 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
 
             if (_response != null)
             {
-                int SvarStrukturCount = ((object[])_response.HovedOplysningerSvar.SvarStruktur).OfType<FejlStrukturType>().Count();
+                FejlStrukturType[] fejl = ((object[])_response.HovedOplysningerSvar.SvarStruktur).OfType<FejlStrukturType>().ToArray();
+                int SvarStrukturCount = fejl.Length;
                 Log.Info("HentR75, respons SvarStruktur.Count: " + SvarStrukturCount.ToString());
                 bool SvarStrukturExist = false;
                 if (SvarStrukturCount > 0)
                 {
-                    foreach (FejlStrukturType struk in ((object[])_response.HovedOplysningerSvar.SvarStruktur).OfType<FejlStrukturType>())
+                    foreach (FejlStrukturType struk in fejl)
                     {
                         Log.Error("HentR75, respons FejlIdentifikator: " + struk.FejlIdentifikator + ": " + struk.FejlTekst);
                     }
                     SvarStrukturExist = true;
 
-                    FejlStrukturType s0 = ((object[])_response.HovedOplysningerSvar.SvarStruktur).OfType<FejlStrukturType>().First();
+                    FejlStrukturType s0 = fejl[0];
                     HentR75ErrorMsg = s0.FejlIdentifikator + " " + s0.FejlTekst;
                 }
                 if (!SvarStrukturExist)
@@ -203,7 +204,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
         public string HentR75AsXml(int year, string se, string cpr, SkatteyderData skatteyder, DateTime appStarted, string logPath)
         {
             string errorMsg = HentR75(year, se, !string.IsNullOrEmpty(se), cpr, skatteyder, appStarted, logPath);
-            if (_response == null || errorMsg != "")
+            if (errorMsg != "")
                 throw new Exception(errorMsg);
             return SerializeAsXml(_response);
         }
