@@ -17,7 +17,8 @@ namespace R75Viewer
 
                 if (presenter == null)
                 {
-                    grid.ScrollIntoView(row, grid.Columns[column]);
+                    grid.ScrollIntoView(row.Item, grid.Columns[column]);
+                    grid.UpdateLayout();
                     presenter = row.FindVisualChild<DataGridCellsPresenter>();
                 }
 
