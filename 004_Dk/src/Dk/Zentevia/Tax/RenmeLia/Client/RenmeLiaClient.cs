@@ -1100,7 +1100,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
                 {
                     if (!ejdIdx.Dansk)
                     {
-                        break;
+                        continue;
                     }
                     else
                     {
