@@ -1014,6 +1014,8 @@ namespace Dk.Zentevia.Tax.RenmeLia
         private void TreeView_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
             SkemaViewModel selectedSkema = (SkemaViewModel)e.NewValue;
+            if (selectedSkema == null)
+                return;
             _selectedTreeView = selectedSkema.Name;
 
             if (_selectedTreeView == Dk.Zentevia.Tax.RenmeLia.Properties.Resources.strSelvangivelse)
