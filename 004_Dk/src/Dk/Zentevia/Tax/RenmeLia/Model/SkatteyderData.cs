@@ -88,14 +88,12 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model
                     if (bf.FeltNummer == "460b")
                     {
                         bf.Laast = false;
-                        bf.Indberet = true;
-                        bf.Laast = true;
+                        bf.Indberet = false;
                     }
                     else if (bf.FeltNummer == "460cpr")
                     {
                         bf.Laast = false;
-                        bf.Indberet = true;
-                        bf.Laast = true;
+                        bf.Indberet = false;
                     }
                 }
             }
