@@ -173,7 +173,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model.Skemaer
                                 tempField = FindBeloebFelt( t );
                                 if (tempField != null)
                                 {
-                                    if (Convert.ToDouble(tempField.Rettet) != 0)
+                                    if (!string.IsNullOrEmpty(tempField.Rettet) && Convert.ToDouble(tempField.Rettet) != 0)
                                     {
                                         ikkePositivHusstandsformue = true;
                                     }
