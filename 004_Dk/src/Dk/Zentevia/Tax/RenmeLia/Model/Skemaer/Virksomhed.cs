@@ -85,7 +85,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model.Skemaer
                 {
                     if (tempFelt2676 != null && felt.FeltNummer == "677")
                     {
-                        if (Convert.ToDouble(tempFelt2676.Rettet) > 0)
+                        if (double.TryParse(tempFelt2676.Rettet, out double vaerdi2676) && vaerdi2676 > 0)
                         {
                             felt.Laast = false;
                             felt.Indberet = true;
