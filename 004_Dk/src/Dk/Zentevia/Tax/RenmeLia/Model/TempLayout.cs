@@ -265,7 +265,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model
                 // Runs whenever rows exist, even if none had a share.
                 xSkemaVirksomheder.Descendants("Skema").First().Remove();
             }
-            else
+            if (nodeVirksomhedCnt == 1)
             {
                 xSkemaVirksomheder.Remove();
             }
@@ -303,7 +303,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model
                 }
                 xSkemaUdenlandskIndkomstFradrag.Descendants("Skema").First().Remove();
             }
-            else
+            if (nodeUdenlandskIndkomstCnt == 1)
             {
                 xSkemaUdenlandskIndkomstFradrag.Remove();
             }
@@ -341,7 +341,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model
                 }
                 xSkemaUdenlandskVirksomheder.Descendants("Skema").First().Remove();
             }
-            else
+            if (nodeUdenlandskVirksomhedCnt == 1)
             {
                 xSkemaUdenlandskVirksomheder.Remove();
             }
