@@ -389,12 +389,12 @@ namespace dk.rallara.renmelia.Client
                         }
                     }
                     string temp697 = bf.RemoveString("697");
-                    rpa[j].RegnskabAngivelseGaeldseftergivelseIndikator = (temp697 == "Ja" || temp697 == "Nej");
-                    Log.Info("697 RegnskabAngivelseGaeldseftergivelseIndikator: " + rpa[j].RegnskabAngivelseGaeldseftergivelseIndikator + " (" + temp697 + ")");
-                    if (rpa[j].RegnskabAngivelseGaeldseftergivelseIndikator)
+                    rpa[j].RegnskabAngivelseGaeldseftergivelseIndikatorSpecified = (temp697 == "Ja" || temp697 == "Nej");
+                    Log.Info("697 RegnskabAngivelseGaeldseftergivelseIndikatorSpecified: " + rpa[j].RegnskabAngivelseGaeldseftergivelseIndikatorSpecified + " (" + temp697 + ")");
+                    if (rpa[j].RegnskabAngivelseGaeldseftergivelseIndikatorSpecified)
                     {
-                        rpa[j].RegnskabAngivelseGaeldseftergivelseIndikatorSpecified = (temp697 == "Ja");
-                        Log.Info("697 RegnskabAngivelseGaeldseftergivelseIndikatorSpecified: " + rpa[j].RegnskabAngivelseGaeldseftergivelseIndikatorSpecified);
+                        rpa[j].RegnskabAngivelseGaeldseftergivelseIndikator = (temp697 == "Ja");
+                        Log.Info("697 RegnskabAngivelseGaeldseftergivelseIndikator: " + rpa[j].RegnskabAngivelseGaeldseftergivelseIndikator);
                     }
                     hasFelter = false;
                     //En beløbsfelt array laves med længden af antal ikke tidligere indsat felter udover identifikator felterne
@@ -1419,7 +1419,10 @@ namespace dk.rallara.renmelia.Client
                         if (response.AarsopgoerelseListe[0] != null && response.AarsopgoerelseListe[0].OpgoerelseFilIndholdData != null)
                         {
                             pdf = WritePdf(request.Angiver.PersonCivilRegistrationIdentifier, request.HovedOplysninger.TransaktionTid, response.AarsopgoerelseListe[0].OpgoerelseFilIndholdData, path);
-                            resultMsg += string.Format("Pdf med årsopgørelsen er nu dannet ({0}).", pdf) + Environment.NewLine;
+                            if (pdf != "")
+                                resultMsg += string.Format("Pdf med årsopgørelsen er nu dannet ({0}).", pdf) + Environment.NewLine;
+                            else
+                                resultMsg += "Pdf med årsopgørelsen kunne ikke gemmes." + Environment.NewLine;
                         }
                     }
                     else
