@@ -451,6 +451,13 @@ namespace dk.rallara.renmelia
         private void BackgroundWorkerOnRunWorkerCompletedHentR75(object sender, RunWorkerCompletedEventArgs runWorkerCompletedEventArgs)
         {
             Log.Debug("BackgroundWorkerOnRunWorkerCompletedHentR75 (HentR75)");
+            if (runWorkerCompletedEventArgs != null && runWorkerCompletedEventArgs.Error != null)
+            {
+                Log.Error("HentR75, Error: " + runWorkerCompletedEventArgs.Error.ToString());
+                _progressBar.Close();
+                MyMessageBox.Show("Der opstod en fejl ved hentning af R75 oplysninger." + Environment.NewLine + Environment.NewLine + runWorkerCompletedEventArgs.Error.Message + Environment.NewLine + Environment.NewLine + Properties.Resources.strKontaktMI, "Fejl ved hentning af R75 oplysninger", MessageBoxButton.OK, MessageBoxImage.Error);
+                return;
+            }
             if (runWorkerCompletedEventArgs != null && runWorkerCompletedEventArgs.Result is R75ParamObject)
             {
                 R75ParamObject paramR75ParamObject = runWorkerCompletedEventArgs.Result as R75ParamObject;
