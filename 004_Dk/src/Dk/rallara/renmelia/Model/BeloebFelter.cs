@@ -154,9 +154,9 @@ namespace dk.rallara.renmelia.Model {
         public Decimal RemoveDecimal(string FeltNr) {
             BeloebFelt bf = Remove(FeltNr);
             if (bf != null) {
-                // This parses with the current thread culture, unlike the fixed da-DK dates, so
-                // the decimal separator depends on the machine. Missing or null gives 0.
-                return Convert.ToDecimal(bf.Rettet);
+                // This parses with the fixed da-DK culture, like the dates, so the decimal
+                // separator does not depend on the machine. Missing or null gives 0.
+                return Convert.ToDecimal(bf.Rettet, new CultureInfo("da-DK"));
             }
             return 0;
         }
