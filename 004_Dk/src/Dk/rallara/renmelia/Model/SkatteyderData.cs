@@ -48,8 +48,8 @@ namespace dk.rallara.renmelia.Model
             }
         }
         /// <summary>
-        /// Walks the same fields as SetMustIndberet and sets Indberet to true in the same way, so
-        /// after this call 460b and 460cpr are still reported and locked.
+        /// Walks the same fields as SetMustIndberet, unlocks them and sets Indberet to false, so
+        /// after this call 460b and 460cpr are no longer reported and can be chosen again.
         /// </summary>
         public void RemoveMustIndberet()
         {
@@ -60,14 +60,12 @@ namespace dk.rallara.renmelia.Model
                     if (item.FeltNummer == "460b")
                     {
                         item.Laast = false;
-                        item.Indberet = true;
-                        item.Laast = true;
+                        item.Indberet = false;
                     }
                     else if (item.FeltNummer == "460cpr")
                     {
                         item.Laast = false;
-                        item.Indberet = true;
-                        item.Laast = true;
+                        item.Indberet = false;
                     }
                 }
             }
