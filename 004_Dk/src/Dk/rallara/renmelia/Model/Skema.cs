@@ -187,7 +187,8 @@ namespace dk.rallara.renmelia.Model
                             bf = FindBeloebFelt(mandatoryFelter[j]);
                             if (bf != null)
                             {
-                                if (Convert.ToDouble(bf.Rettet) != 0)
+                                double vaerdi;
+                                if (double.TryParse(bf.Rettet, out vaerdi) && vaerdi != 0)
                                 {
                                     emptyFieldFound = true;
                                 }
