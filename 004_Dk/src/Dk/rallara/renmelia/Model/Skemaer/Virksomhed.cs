@@ -72,7 +72,7 @@ namespace dk.rallara.renmelia.Model.Skemaer
 				foreach ( Felt felt in Felter ) {
 
 					if ( fieldEK != null && felt.FeltNummer == "677" ) {//Erogeret/frastoedt
-						double sum = Convert.ToDouble(fieldEK.Rettet);
+						double sum = String.IsNullOrWhiteSpace(fieldEK.Rettet) ? 0 : Convert.ToDouble(fieldEK.Rettet);
 						if ( sum > 0 ) { //K-indkomst arbejder
 							felt.Laast = false;
 							felt.Indberet = true;
