@@ -76,7 +76,7 @@ namespace dk.rallara.renmelia
                 userSettingsRootElement.Add(cvrElement);
             }
 
-            cvrElement.Value = CVR;
+            cvrElement.Value = CVR ?? string.Empty;
 
             var certThumbprint = userSettingsRootElement.Element("CertificateThumbprint");
             if (certThumbprint == null)
@@ -85,7 +85,7 @@ namespace dk.rallara.renmelia
                 userSettingsRootElement.Add(certThumbprint);
             }
 
-            certThumbprint.Value = CertificateThumbprint;
+            certThumbprint.Value = CertificateThumbprint ?? string.Empty;
 
             // Creates the folder first, because Save fails if the directory does not exist.
             // Path.GetDirectoryName returns null for a bare root path.
