@@ -1475,9 +1475,10 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
                 renmeLiaParamObject.IndberetterautorisationUdloebDato = udloeber;
                 Pdf = WritePdf(_request.Angiver.PersonCivilRegistrationIdentifier, _request.HovedOplysninger.TransaktionTid, data, path);
 
-                var s = string.Format("{0}Pdf med årsopgørelsen er nu dannet ({1}).{2}Autorisation til indberetning udløber (år-måned-dato) : {3:yyyy-MM-dd}",
+                var pdfLinje = Pdf != "" ? string.Format("Pdf med årsopgørelsen er nu dannet ({0}).", Pdf) : "Pdf med årsopgørelsen kunne ikke gemmes.";
+                var s = string.Format("{0}{1}{2}Autorisation til indberetning udløber (år-måned-dato) : {3:yyyy-MM-dd}",
                     ResultMsg,
-                    Pdf,
+                    pdfLinje,
                     Environment.NewLine,
                     udloeber);
                 ResultMsg = s;
