@@ -396,19 +396,19 @@ namespace dk.rallara.renmelia.Client
                             }
                         }
                         string gtgld = beloebFelter.RemoveString("697");
-                        PersonSelvangivelseOpret_ITypeRegnskabAngivelseArray[idx_virk].RegnskabAngivelseGaeldseftergivelseIndikator = (gtgld == Const.StrJa || gtgld == Const.StrNej);
-                        Log.Info("697 RegnskabAngivelseGaeldseftergivelseIndikator: " +
+                        PersonSelvangivelseOpret_ITypeRegnskabAngivelseArray[idx_virk].RegnskabAngivelseGaeldseftergivelseIndikatorSpecified = (gtgld == Const.StrJa || gtgld == Const.StrNej);
+                        Log.Info("697 RegnskabAngivelseGaeldseftergivelseIndikatorSpecified: " +
                                  PersonSelvangivelseOpret_ITypeRegnskabAngivelseArray[idx_virk].
-                                 RegnskabAngivelseGaeldseftergivelseIndikator + " (" + gtgld + ")");
+                                 RegnskabAngivelseGaeldseftergivelseIndikatorSpecified + " (" + gtgld + ")");
 
                         if (PersonSelvangivelseOpret_ITypeRegnskabAngivelseArray[idx_virk].
-                            RegnskabAngivelseGaeldseftergivelseIndikator)
+                            RegnskabAngivelseGaeldseftergivelseIndikatorSpecified)
                         {
                             PersonSelvangivelseOpret_ITypeRegnskabAngivelseArray[idx_virk].
-                                RegnskabAngivelseGaeldseftergivelseIndikatorSpecified = (gtgld == Const.StrJa);
-                            Log.Info("697 RegnskabAngivelseGaeldseftergivelseIndikatorSpecified: " +
+                                RegnskabAngivelseGaeldseftergivelseIndikator = (gtgld == Const.StrJa);
+                            Log.Info("697 RegnskabAngivelseGaeldseftergivelseIndikator: " +
                                      PersonSelvangivelseOpret_ITypeRegnskabAngivelseArray[idx_virk].
-                                     RegnskabAngivelseGaeldseftergivelseIndikatorSpecified);
+                                     RegnskabAngivelseGaeldseftergivelseIndikator);
                         }
 
                         flag = false;
@@ -1351,7 +1351,10 @@ namespace dk.rallara.renmelia.Client
                             if (_response.AarsopgoerelseListe[0].OpgoerelseFilIndholdData != null)
                             {
                                 Pdf = WritePdf(_request.Angiver.PersonCivilRegistrationIdentifier, _request.HovedOplysninger.TransaktionTid, _response.AarsopgoerelseListe[0].OpgoerelseFilIndholdData, path);
-                                ResultMsg += string.Format("Pdf med årsopgørelsen er nu dannet ({0}).", Pdf) + System.Environment.NewLine;
+                                if (Pdf != "")
+                                    ResultMsg += string.Format("Pdf med årsopgørelsen er nu dannet ({0}).", Pdf) + System.Environment.NewLine;
+                                else
+                                    ResultMsg += "Pdf med årsopgørelsen kunne ikke gemmes." + System.Environment.NewLine;
                             }
                         }
                     }else{
