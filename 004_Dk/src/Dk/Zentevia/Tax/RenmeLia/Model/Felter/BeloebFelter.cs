@@ -140,9 +140,9 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model.Felter
             BeloebFelt tempBeloebFelt = this.Remove(feltNr);
             if (tempBeloebFelt != null)
             {
-                // Parsed in the current culture, so whether "," or "." is the decimal mark depends
-                // on the machine settings.
-                return Convert.ToDecimal(tempBeloebFelt.Rettet);
+                // Parsed in the fixed da-DK culture, like the dates, so "," is the decimal mark on
+                // any machine.
+                return Convert.ToDecimal(tempBeloebFelt.Rettet, new CultureInfo("da-DK"));
             }
             return Decimal.Zero;
         }
