@@ -9,6 +9,7 @@ using Dk.Zentevia.Tax.RenmeLia;
 using Dk.Zentevia.Tax.RenmeLia.Client;
 using Dk.Zentevia.Tax.RenmeLia.Model;
 using Dk.Zentevia.Tax.RenmeLia.Model.Felter;
+using Dk.Zentevia.Tax.RenmeLia.Model.Skemaer;
 using Dk.Zentevia.Tax.RenmeLia.Properties;
 using Dk.Zentevia.Tax.Webservice.PersonSelvangivelseOpret;
 using Xunit;
@@ -86,6 +87,43 @@ namespace Tests.RenmeLia
 
             Assert.Equal(0.60m, request.EjendomAngivelseListe.Single().EjendomAngivelseEjerandelProcent);
             Assert.Null(request.ServiceFradragAngivelseListe);
+        }
+
+        // A foreign property is no part of the web service: the Danish property after it is still sent.
+        [Fact]
+        public void IndberetSendsTheDanishPropertyAfterAForeignOne()
+        {
+            var parsed = DataParserTests.Parse(1, _tempLayout, out _);
+            parsed.SetDefalutIndberet();
+            var data = new SkatteyderData();
+            data.AddEjendom(new Ejendom { Dansk = false });
+            data.AddEjendom(parsed.Ejendomme.Single());
+
+            var request = Indberet(data, "");
+
+            Assert.Equal(0.60m, request.EjendomAngivelseListe.Single().EjendomAngivelseEjerandelProcent);
+        }
+
+        // Hent R75's default marking takes an empty amount as zero: 129 is not sent when no wealth field holds an
+        // amount, and 677 stays locked when 676 is empty.
+        [Fact]
+        public void DefaultMarkingTakesAnEmptyAmountAsZero()
+        {
+            var data = new SkatteyderData();
+            data.Selvangivelse.Felter.AddRange(Felter("184:1", "129:5000", "221:"));
+            var virksomhed = new Virksomhed();
+            virksomhed.Felter.AddRange(Felter("602:12345678", "603:Nej", "676:", "677:100"));
+            data.AddVirksomhed(virksomhed);
+
+            data.SetDefalutIndberet();
+
+            Assert.False(data.Selvangivelse.FindBeloebFelt("129").Indberet);
+            Assert.True(virksomhed.FindBeloebFelt("677").Laast);
+        }
+
+        private static BeloebFelt[] Felter(params string[] felter)
+        {
+            return felter.Select(x => new BeloebFelt { FeltNummer = x.Split(':')[0], Rettet = x.Split(':')[1], InDataXml = true, InRenmeLiaWebservice = true }).ToArray();
         }
 
         // 603 "Ja" brings 604 as the reason, 607 "Ja" brings 608 as the kind; "Nej" gives false without them;

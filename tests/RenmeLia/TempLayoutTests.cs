@@ -58,7 +58,7 @@ namespace Tests.RenmeLia
         }
 
         [Fact]
-        public void MarksAForeignPropertyNotReportedAndDropsAPropertyWithoutShare()
+        public void MarksAForeignPropertyNotReportedAndDropsGroupsWithoutShare()
         {
             var data = XDocument.Load(NovaXmlDataHandlerTests.DataFile("data.xml"));
             var dansk = data.Descendants("FIELD").Single(f => (string)f.Attribute("name") == "1:Dansk");
@@ -70,9 +70,12 @@ namespace Tests.RenmeLia
             Assert.All(Gruppe(layout, "Ejendomme").Descendants("Felt"), f => Assert.Equal("1", f.Element("NoRenmeLiaReporting").Value));
 
             data.Descendants("FIELD").Single(f => (string)f.Attribute("name") == "1:EjerAndel_1").SetAttributeValue("value", "0");
+            data.Descendants("FIELD").First(f => (string)f.Attribute("name") == "1:Person1").SetAttributeValue("value", "False");
             layout = CreateTempLayout(data, out tempLayout);
 
+            // Rows without a share for the person leave no empty group behind.
             Assert.Null(Gruppe(layout, "Ejendomme"));
+            Assert.Null(Gruppe(layout, "Virksomheder (regnskabsoplysninger)"));
         }
     }
 }
