@@ -231,8 +231,8 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
                 var skFelter = new PersonSelvangivelseOpret_ITypeSelvangivelseBeloebsfelt[beloebFelter.Count()];
                 for (int i = 0; i < beloebFelter.Count(); i++)
                 {
-                    decimal dummy;
-                    if (decimal.TryParse(beloebFelter.Get(i).Rettet, out dummy))
+                    decimal beloeb;
+                    if (decimal.TryParse(beloebFelter.Get(i).Rettet, out beloeb))
                     {
 
                         switch (beloebFelter.Get(i).FeltNummer)
@@ -242,7 +242,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
                             case "485to":
                                 break;
                             default:
-                                skFelter[i] = CreateSelvangivelseBeloebsfelt(beloebFelter.Get(i).FeltNummer, dummy);
+                                skFelter[i] = CreateSelvangivelseBeloebsfelt(beloebFelter.Get(i).FeltNummer, beloeb);
                                 if (!found) found = true;
                                 Log.Info("CreateSelvangivelseBeloebsfelt: " + i.ToString() + " - " + beloebFelter.Get(i).FeltNummer + " - " + Convert.ToDecimal(beloebFelter.Get(i).Rettet));
                                 break;
@@ -335,19 +335,19 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
                             Log.Info("609 RegnskabAngivelseRevisorerklaeringKode: " + prIdxVirk.RegnskabAngivelseRevisorerklaeringKode);
                         }
 
-                        var dummy = beloebFelter.RemoveInt("612");
-                        if (dummy != -1)
+                        var kode = beloebFelter.RemoveInt("612");
+                        if (kode != -1)
                         {
-                            prIdxVirk.RegnskabAngivelseRevisorforbeholdKode = Convert.ToString(dummy);
+                            prIdxVirk.RegnskabAngivelseRevisorforbeholdKode = Convert.ToString(kode);
                             Log.Info("612 RegnskabAngivelseRevisorforbeholdKode: " + prIdxVirk.RegnskabAngivelseRevisorforbeholdKode);
                         }
 
                         if (beloebFelter.Contains("677"))
                         {
-                            dummy = beloebFelter.RemoveInt("677");
-                            if (dummy != -1)
+                            kode = beloebFelter.RemoveInt("677");
+                            if (kode != -1)
                             {
-                                prIdxVirk.RegnskabAngivelsePrivateAndeleArtKode = Convert.ToString(dummy);
+                                prIdxVirk.RegnskabAngivelsePrivateAndeleArtKode = Convert.ToString(kode);
                                 Log.Info("677 RegnskabAngivelsePrivateAndeleArtKode: " + prIdxVirk.RegnskabAngivelsePrivateAndeleArtKode);
                             }
                         }
@@ -456,8 +456,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
 
             if (prIdxVirk.RegnskabAngivelseOplysningsfritagelseIndikator)
             {
-                var dummy = beloebFelter.RemoveInt("604");
-                prIdxVirk.RegnskabAngivelseOplysningsfritagelseAarsagKode = Convert.ToString(dummy);
+                prIdxVirk.RegnskabAngivelseOplysningsfritagelseAarsagKode = Convert.ToString(beloebFelter.RemoveInt("604"));
             }
         }
 
@@ -557,11 +556,11 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
                         }
                         if (beloebFelter.Contains("460belob"))
                         {
-                            var dummy = beloebFelter.RemoveString("460belob");
+                            var beloeb = beloebFelter.RemoveString("460belob");
 
-                            if (dummy != "")
+                            if (beloeb != "")
                             {
-                                prFradrag[count].ServicefradragAngivelseBeloeb = Convert.ToString(Convert.ToDecimal(dummy));
+                                prFradrag[count].ServicefradragAngivelseBeloeb = Convert.ToString(Convert.ToDecimal(beloeb));
                             }
                         }
                         prFradrag[count].ServicefradragBetalingDato = beloebFelter.RemoveDateTime("460dato", _dateFormat) ?? DateTime.MinValue;
@@ -833,42 +832,42 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
                             }
                             else
                             {
-                                var dummy = new BoerneBidragAngivelseStrukturTypeBarnIdentifikationValgNonCPRNummer();
+                                var barnUdenCpr = new BoerneBidragAngivelseStrukturTypeBarnIdentifikationValgNonCPRNummer();
                                 if (beloebFelter.Contains("411f"))
                                 {
                                     var navn = beloebFelter.RemoveString("411f");
                                     var fNavnIdx = navn.LastIndexOf(' ');
                                     if (fNavnIdx > 1)
                                     {
-                                        dummy.PersonGivenName = navn.Substring(0, fNavnIdx);
-                                        dummy.PersonSurnameName = navn.Substring(fNavnIdx + 1);
+                                        barnUdenCpr.PersonGivenName = navn.Substring(0, fNavnIdx);
+                                        barnUdenCpr.PersonSurnameName = navn.Substring(fNavnIdx + 1);
                                     }
                                     else
                                     {
-                                        dummy.PersonGivenName = navn;
+                                        barnUdenCpr.PersonGivenName = navn;
                                     }
-                                    Log.Info("411f PersonGivenName: " + dummy.PersonGivenName);
-                                    Log.Info("411f PersonSurnameName: " + dummy.PersonSurnameName);
+                                    Log.Info("411f PersonGivenName: " + barnUdenCpr.PersonGivenName);
+                                    Log.Info("411f PersonSurnameName: " + barnUdenCpr.PersonSurnameName);
                                 }
-                                dummy.BirthDate = beloebFelter.RemoveDateTime("411fod", _dateFormat) ?? DateTime.MinValue;
-                                Log.Info("411for BirthDate: " + dummy.BirthDate);
+                                barnUdenCpr.BirthDate = beloebFelter.RemoveDateTime("411fod", _dateFormat) ?? DateTime.MinValue;
+                                Log.Info("411for BirthDate: " + barnUdenCpr.BirthDate);
 
-                                dummy.PostalAddressFirstLineText = beloebFelter.RemoveString("411a1");
-                                Log.Info("411a1 PostalAddressFirstLineText: " + dummy.PostalAddressFirstLineText);
-                                dummy.PostalAddressSecondLineText = beloebFelter.RemoveString("411a2");
-                                Log.Info("411a2 PostalAddressSecondLineText: " + dummy.PostalAddressSecondLineText);
-                                dummy.PostalAddressThirdLineText = beloebFelter.RemoveString("411a3");
-                                Log.Info("411a3 PostalAddressThirdLineText: " + dummy.PostalAddressThirdLineText);
-                                dummy.PostalAddressFourthLineText = beloebFelter.RemoveString("411a4");
-                                Log.Info("411a4 PostalAddressFourthLineText: " + dummy.PostalAddressFourthLineText);
+                                barnUdenCpr.PostalAddressFirstLineText = beloebFelter.RemoveString("411a1");
+                                Log.Info("411a1 PostalAddressFirstLineText: " + barnUdenCpr.PostalAddressFirstLineText);
+                                barnUdenCpr.PostalAddressSecondLineText = beloebFelter.RemoveString("411a2");
+                                Log.Info("411a2 PostalAddressSecondLineText: " + barnUdenCpr.PostalAddressSecondLineText);
+                                barnUdenCpr.PostalAddressThirdLineText = beloebFelter.RemoveString("411a3");
+                                Log.Info("411a3 PostalAddressThirdLineText: " + barnUdenCpr.PostalAddressThirdLineText);
+                                barnUdenCpr.PostalAddressFourthLineText = beloebFelter.RemoveString("411a4");
+                                Log.Info("411a4 PostalAddressFourthLineText: " + barnUdenCpr.PostalAddressFourthLineText);
 
                                 if (beloebFelter.Contains("411land"))
                                 {
-                                    dummy.CountryIdentificationCode = new CountryIdentificationCodeType();
-                                    dummy.CountryIdentificationCode.Value = beloebFelter.RemoveString("411land");
+                                    barnUdenCpr.CountryIdentificationCode = new CountryIdentificationCodeType();
+                                    barnUdenCpr.CountryIdentificationCode.Value = beloebFelter.RemoveString("411land");
                                 }
 
-                                prBarn[barnIdx].BarnIdentifikationValg.Item = dummy;
+                                prBarn[barnIdx].BarnIdentifikationValg.Item = barnUdenCpr;
                             }
 
                             var periodeNorm = new BoerneBidragAngivelseStrukturTypePeriodeValg();
