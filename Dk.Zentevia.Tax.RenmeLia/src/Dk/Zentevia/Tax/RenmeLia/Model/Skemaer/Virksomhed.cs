@@ -36,13 +36,13 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model.Skemaer
             
 
 
-            var tempFelt2603 = FindBeloebFelt("603");
-            var tempFelt2604 = FindBeloebFelt("604");
+            var felt603 = FindBeloebFelt("603");
+            var felt604 = FindBeloebFelt("604");
 
             // Value "3" in 604 opens the rent fields 607, 608 and 612.
-            var feltToManipulateRent = (tempFelt2604 != null && tempFelt2604.Rettet == "3");
+            var feltToManipulateRent = (felt604 != null && felt604.Rettet == "3");
 
-            if (tempFelt2603 != null && tempFelt2603.Rettet == Const.StrJa)
+            if (felt603 != null && felt603.Rettet == Const.StrJa)
             {
                 // 609 is filed only when 607 is yes, so 607 must come before 609 in Felter.
                 bool udbyttelKAts = false;
@@ -80,12 +80,12 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model.Skemaer
             }
             else
             {
-                BeloebFelt tempFelt2676 = FindBeloebFelt("676");
+                BeloebFelt felt676 = FindBeloebFelt("676");
                 foreach (Felt felt in this.Felter)
                 {
-                    if (tempFelt2676 != null && felt.FeltNummer == "677")
+                    if (felt676 != null && felt.FeltNummer == "677")
                     {
-                        if (double.TryParse(tempFelt2676.Rettet, out double vaerdi2676) && vaerdi2676 > 0)
+                        if (double.TryParse(felt676.Rettet, out double vaerdi676) && vaerdi676 > 0)
                         {
                             felt.Laast = false;
                             felt.Indberet = true;
