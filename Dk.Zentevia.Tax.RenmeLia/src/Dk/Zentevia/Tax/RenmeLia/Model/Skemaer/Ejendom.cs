@@ -22,8 +22,8 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model.Skemaer
         }
 
         /// <summary>
-        /// Order matters. The edit rules and SetIkkeRelevant run first. The licence loop then
-        /// overrides fields, and the base defaults run only when there is no licence.
+        /// Order matters. The edit rules and SetIkkeRelevant run first. The not-relevant loop then
+        /// overrides fields, and the base defaults run only when the property is relevant.
         /// </summary>
         public void SetDefaultIndberet()
         {
@@ -57,24 +57,24 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model.Skemaer
 
             // Løse ting
             var nPropOwnership = FindBeloebFelt("EjReg");
-            var bfLicence = FindBeloebFelt("735");
-            var bfash = FindBeloebFelt("027b");
+            var ejerandelFelt = FindBeloebFelt("735");
+            var benyttelseFelt = FindBeloebFelt("027b");
             
-            // Licence holds when EjReg was edited to StrJa. Otherwise it holds when 735 was edited
+            // ikkeRelevant holds when EjReg was edited to StrJa. Otherwise it holds when 735 was edited
             // to "0" and 027b was edited to anything but "2".
-            var licence = nPropOwnership != null && nPropOwnership.Rettet == Const.StrJa;
-            if (!licence && bfLicence != null && bfLicence.Rettet == "0" && bfash != null && bfash.Rettet != "2")
-                licence = true;
+            var ikkeRelevant = nPropOwnership != null && nPropOwnership.Rettet == Const.StrJa;
+            if (!ikkeRelevant && ejerandelFelt != null && ejerandelFelt.Rettet == "0" && benyttelseFelt != null && benyttelseFelt.Rettet != "2")
+                ikkeRelevant = true;
 
             foreach (Felt felt in Felter.Where(felt => felt is BeloebFelt))
             {
-                // EjReg is always noted and locked, whatever the licence value.
+                // EjReg is always noted and locked, whatever the ikkeRelevant value.
                 if (felt.FeltNummer == "EjReg")
                 {
                     felt.Note = Const.StrInfo;
                     felt.Laast = true;
                 }
-                else if (licence)
+                else if (ikkeRelevant)
                 {
                     felt.Indberet = false;
                     felt.Note = Const.StrIkkeRelevant;
@@ -82,7 +82,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model.Skemaer
                 }
             }
 
-            if (!licence)
+            if (!ikkeRelevant)
             {
                 base.SetDefaultIndberet();
             }
