@@ -60,7 +60,7 @@ namespace Tests.RenmeLia
             // Hent R75: SKAT's booked values, then the default marking.
             data.Selvangivelse.FindBeloebFelt("111").Konteret = "240.000";
             data.Selvangivelse.FindBeloebFelt("4830").Konteret = "1.500";
-            data.SetDefalutIndberet();
+            data.SetDefaultIndberet();
 
             // The service deduction lacks its recipient: Valider stops btnIndberet_Click until it is deselected.
             Assert.NotEqual(string.Empty, data.Valider());
@@ -94,7 +94,7 @@ namespace Tests.RenmeLia
         public void IndberetSendsTheDanishPropertyAfterAForeignOne()
         {
             var parsed = DataParserTests.Parse(1, _tempLayout, out _);
-            parsed.SetDefalutIndberet();
+            parsed.SetDefaultIndberet();
             var data = new SkatteyderData();
             data.AddEjendom(new Ejendom { Dansk = false });
             data.AddEjendom(parsed.Ejendomme.Single());
@@ -115,7 +115,7 @@ namespace Tests.RenmeLia
             virksomhed.Felter.AddRange(Felter("602:12345678", "603:Nej", "676:", "677:100"));
             data.AddVirksomhed(virksomhed);
 
-            data.SetDefalutIndberet();
+            data.SetDefaultIndberet();
 
             Assert.False(data.Selvangivelse.FindBeloebFelt("129").Indberet);
             Assert.True(virksomhed.FindBeloebFelt("677").Laast);
@@ -152,7 +152,7 @@ namespace Tests.RenmeLia
             var data = DataParserTests.Parse(1, _tempLayout, out _);
             Assert.NotEqual(string.Empty, data.Warning());
 
-            data.SetDefalutIndberet();
+            data.SetDefaultIndberet();
             Assert.Equal(string.Empty, data.Warning());
         }
 

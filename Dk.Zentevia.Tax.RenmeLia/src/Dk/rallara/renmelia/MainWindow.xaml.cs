@@ -483,7 +483,7 @@ namespace dk.rallara.renmelia
 
                     // Default Indberet flags are set after the list is rebuilt, so new flags reach
                     // the rows through the Felt bindings, not through a rebuild.
-                    _skatteyderData.SetDefalutIndberet();
+                    _skatteyderData.SetDefaultIndberet();
                 }
                 _progressBar.Close();
             }

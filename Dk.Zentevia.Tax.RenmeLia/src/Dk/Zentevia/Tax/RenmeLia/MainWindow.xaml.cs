@@ -654,7 +654,7 @@ namespace Dk.Zentevia.Tax.RenmeLia
                         lblNavn.Content = _skatteyderData.Navn;
                     }
                     Log.Info("BackgroundWorkerOnRunWorkerCompletedHentR75, done");
-                    _skatteyderData.SetDefalutIndberet(); 
+                    _skatteyderData.SetDefaultIndberet(); 
                 }
                 _progressBar.Close();
             }

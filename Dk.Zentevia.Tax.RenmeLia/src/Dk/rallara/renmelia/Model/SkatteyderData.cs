@@ -74,7 +74,7 @@ namespace dk.rallara.renmelia.Model
         /// Resets reporting flags on the main return first, then on every entry in each list; with
         /// empty lists only the main return is reset.
         /// </summary>
-        public void SetDefalutIndberet()
+        public void SetDefaultIndberet()
         {
             Selvangivelse.SetDefaultIndberet();
             foreach (var virksomhed in _virksomheder)

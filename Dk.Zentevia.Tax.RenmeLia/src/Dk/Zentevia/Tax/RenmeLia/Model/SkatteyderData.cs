@@ -99,7 +99,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Model
             }
         }
 
-        public void SetDefalutIndberet()
+        public void SetDefaultIndberet()
         {
             // Resets the reporting flags on the main return and on each item list. The foreign
             // lists are not included here.
