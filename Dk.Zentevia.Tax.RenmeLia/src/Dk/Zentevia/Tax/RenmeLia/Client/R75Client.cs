@@ -141,7 +141,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
 
             if (_response != null)
             {
-                FejlStrukturType[] fejl = ((object[])_response.HovedOplysningerSvar.SvarStruktur).OfType<FejlStrukturType>().ToArray();
+                FejlStrukturType[] fejl = _response.HovedOplysningerSvar.SvarStruktur.OfType<FejlStrukturType>().ToArray();
                 int SvarStrukturCount = fejl.Length;
                 Log.Info("HentR75, respons SvarStruktur.Count: " + SvarStrukturCount.ToString());
                 bool SvarStrukturExist = false;
