@@ -176,7 +176,6 @@ namespace dk.rallara.renmelia.Model
                         }
                     }
 
-                    // SAP-497 SAP-536 SAP-554
                     if (felt.FeltNummer == "129" && felt.Indberet || felt.FeltNummer == "130" && felt.Indberet)
                     {
                         var emptyFieldFound = false;
@@ -237,7 +236,6 @@ namespace dk.rallara.renmelia.Model
         /// <summary>
         /// Set all fields to indberetning. If value = false then valuises not othervise are cleared
         /// But if the value is true, then the field must be VISIBLE and NOT laast to be set to true
-        /// Made against SAP-303
         /// </summary>
         /// <param name="value"></param>
         public void SetIndberet(bool value)
