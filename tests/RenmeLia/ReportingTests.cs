@@ -134,8 +134,7 @@ namespace Tests.RenmeLia
         [InlineData("", false, false, null, null)]
         public void ResolvesThe603And607Answers(string answer, bool specified, bool value, string aarsag, string art)
         {
-            var felter = new[] { "603:" + answer, "604:1", "607:" + answer, "608:2" }
-                .Select(x => new BeloebFelt { FeltNummer = x.Split(':')[0], Rettet = x.Split(':')[1] }).ToArray();
+            var felter = Felter("603:" + answer, "604:1", "607:" + answer, "608:2");
             var regnskab = new PersonSelvangivelseOpret_ITypeRegnskabAngivelse();
 
             RenmeLiaClient.ResolveFelt603And604Values(new BeloebFelter(felter), regnskab);
