@@ -104,6 +104,23 @@ namespace Tests.RenmeLia
             Assert.Equal(0.60m, request.EjendomAngivelseListe.Single().EjendomAngivelseEjerandelProcent);
         }
 
+        // "Fravælg alle" on the first of two aftægtsydelser: only the second one's amount is sent.
+        [Fact]
+        public void IndberetSendsOnlyTheMarkedAftaegtsydelse()
+        {
+            var data = new SkatteyderData();
+            foreach (var betalt in new[] { "1000", "2000" })
+            {
+                var bidrag = new Underholdsbidrag();
+                bidrag.Felter.AddRange(Felter("411bt:3", "411betalt:" + betalt));
+                bidrag.SetIndberet(true);
+                data.AddUnderholdsbidrag(bidrag);
+            }
+            data.FindUnderholdsbidragByIdx(0).SetIndberet(false);
+
+            Assert.Equal(new[] { 2000m }, Indberet(data, "").AftaegtYdelseListe);
+        }
+
         // Hent R75's default marking takes an empty amount as zero: 129 is not sent when no wealth field holds an
         // amount, and 677 stays locked when 676 is empty.
         [Fact]

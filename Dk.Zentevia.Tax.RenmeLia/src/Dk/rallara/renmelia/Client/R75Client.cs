@@ -118,15 +118,15 @@ namespace dk.rallara.renmelia.Client
 			// Tjek svar
 			if ( _response != null ) {
 
-				int errCount = _response.HovedOplysningerSvar.SvarStruktur.Count();
+				int errCount = _response.HovedOplysningerSvar.SvarStruktur.OfType<FejlStrukturType>().Count();
 				Log.Info("HentR75, respons SvarStruktur.Count: " + errCount);
 				bool fejllisteFundet = false;
 				if ( errCount > 0 ) {
-					foreach ( FejlStrukturType err in _response.HovedOplysningerSvar.SvarStruktur ) {
+					foreach ( FejlStrukturType err in _response.HovedOplysningerSvar.SvarStruktur.OfType<FejlStrukturType>() ) {
 						Log.Error("HentR75, respons FejlIdentifikator: " + err.FejlIdentifikator + ": " + err.FejlTekst);
 					}
 					fejllisteFundet = true;
-					FejlStrukturType item = (FejlStrukturType)_response.HovedOplysningerSvar.SvarStruktur[0];
+					FejlStrukturType item = _response.HovedOplysningerSvar.SvarStruktur.OfType<FejlStrukturType>().First();
 					strKaldFejl = item.FejlIdentifikator + " " + item.FejlTekst;
 				}
 

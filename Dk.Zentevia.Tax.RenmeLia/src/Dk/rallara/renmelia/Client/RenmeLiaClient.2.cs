@@ -801,7 +801,7 @@ namespace dk.rallara.renmelia.Client
                     var underholdstype = ub.FindBeloebFelt("411bt");
                     var betalt = ub.FindBeloebFelt("411betalt");
 
-                    if (underholdstype != null && underholdstype.Rettet == "3" && betalt != null)
+                    if (underholdstype != null && underholdstype.Rettet == "3" && betalt != null && ub.CountAftaegtydelser() > 0)
                     {
                         Log.Info("411 Aftaegtydelse : " + n + " (underhold idx: " + m + ")");
                         ay[n] = Convert.ToDecimal(betalt.Rettet);

@@ -761,7 +761,7 @@ namespace dk.rallara.renmelia.Client
                 {
                     BeloebFelt type = ubg.FindBeloebFelt("411bt");
                     BeloebFelt belob = ubg.FindBeloebFelt("411betalt");
-                    if ((type != null) && (type.Rettet == "3") && (belob != null))
+                    if ((type != null) && (type.Rettet == "3") && (belob != null) && (ubg.CountAftaegtydelser() > 0))
                     {
                         Log.Info("411 Aftaegtydelse : " + aftaegtydelserIdx + " (underhold idx: " + underholdsbidragIdx + ")");
                         aftaegtydelser[aftaegtydelserIdx] = Convert.ToDecimal(belob.Rettet);

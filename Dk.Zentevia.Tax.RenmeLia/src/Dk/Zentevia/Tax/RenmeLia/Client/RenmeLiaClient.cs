@@ -784,7 +784,7 @@ namespace Dk.Zentevia.Tax.RenmeLia.Client
                 {
                     var felt = underholdIdx.FindBeloebFelt("411bt");
                     var btfelt = underholdIdx.FindBeloebFelt("411betalt");
-                    if (felt != null && felt.Rettet == "3")
+                    if (felt != null && felt.Rettet == "3" && underholdIdx.CountAftaegtydelser() > 0)
                     {
                         if (btfelt != null)
                         {
