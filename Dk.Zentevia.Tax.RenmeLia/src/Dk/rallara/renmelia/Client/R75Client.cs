@@ -118,15 +118,16 @@ namespace dk.rallara.renmelia.Client
 			// Tjek svar
 			if ( _response != null ) {
 
-				int errCount = _response.HovedOplysningerSvar.SvarStruktur.OfType<FejlStrukturType>().Count();
+				FejlStrukturType[] fejl = _response.HovedOplysningerSvar.SvarStruktur.OfType<FejlStrukturType>().ToArray();
+				int errCount = fejl.Length;
 				Log.Info("HentR75, respons SvarStruktur.Count: " + errCount);
 				bool fejllisteFundet = false;
 				if ( errCount > 0 ) {
-					foreach ( FejlStrukturType err in _response.HovedOplysningerSvar.SvarStruktur.OfType<FejlStrukturType>() ) {
+					foreach ( FejlStrukturType err in fejl ) {
 						Log.Error("HentR75, respons FejlIdentifikator: " + err.FejlIdentifikator + ": " + err.FejlTekst);
 					}
 					fejllisteFundet = true;
-					FejlStrukturType item = _response.HovedOplysningerSvar.SvarStruktur.OfType<FejlStrukturType>().First();
+					FejlStrukturType item = fejl[0];
 					strKaldFejl = item.FejlIdentifikator + " " + item.FejlTekst;
 				}
 
